@@ -233,9 +233,8 @@ public class CityButton : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// If any of the five checked keys is missing, every flag is reset to japonia-only and this
-	/// marker's Bactive and texture stay as Start set them. Saved state is read only on a later
-	/// Start.
+	/// If any of the five checked keys is missing, every flag is reset to japonia-only, and this
+	/// marker then takes its Bactive and texture from the keys just written.
 	/// </summary>
 	public void blokady(){
 		//blokady:
@@ -261,6 +260,7 @@ public class CityButton : MonoBehaviour {
 			
 			PlayerPrefs.SetInt("brzym", 0);
 			PlayerPrefs.SetInt("bsachara", 0);
+			blokady();
 		}
 		else  // wszystkie bloki
 		{

@@ -112,9 +112,8 @@ public class buttony : MonoBehaviour
 
 	public virtual void blokady()
 	{
-        // If any region key is missing, all five are reset with only Asia open. This branch leaves
-        // Bactive false, so on that first run every button, Asia included, stays inactive until
-        // blokady runs again.
+        // If any region key is missing, all five are reset with only Asia open, and the button then
+        // takes its state from the keys just written.
         if ((((!PlayerPrefs.HasKey("poludniowa") || !PlayerPrefs.HasKey("polnocna")) || (!PlayerPrefs.HasKey("europa") || !PlayerPrefs.HasKey("azja"))) || !PlayerPrefs.HasKey("afryka")))
         {
             PlayerPrefs.SetInt("poludniowa", 0);
@@ -122,6 +121,7 @@ public class buttony : MonoBehaviour
             PlayerPrefs.SetInt("europa", 0);
             PlayerPrefs.SetInt("azja", 1);
             PlayerPrefs.SetInt("afryka", 0);
+            this.blokady();
         }
         else if ((this.name == "poludniowa") && (PlayerPrefs.GetInt("poludniowa") == 0))
         {

@@ -112,8 +112,7 @@ public class loadCity : MonoBehaviour {
 					Application.LoadLevel("japonia");}
 	public void onKanion(){
 					loadingGO.SetActive(true);
-					// The scene name here is "kanjon", while the key passed in is "kanion".
-					Application.LoadLevel("kanjon");}
+					Application.LoadLevel("kanion");}
 	public void onKaraiby(){
 					loadingGO.SetActive(true);
 					Application.LoadLevel("karaiby");}
