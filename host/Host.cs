@@ -3,15 +3,16 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 public static class Host
 {
 	public static void Main(string[] args)
 	{
-		string scene = args.FirstOrDefault(a => !a.Contains('x'));
-		string[] size = (args.FirstOrDefault(a => a.Contains('x')) ?? "1280x720").Split('x');
-		Start(scene, int.Parse(size[0]), int.Parse(size[1]));
+		Func<string, bool> isSize = a => Regex.IsMatch(a, "^[0-9]+x[0-9]+$");
+		string[] size = (args.FirstOrDefault(isSize) ?? "1280x720").Split('x');
+		Start(args.FirstOrDefault(a => !isSize(a)), int.Parse(size[0]), int.Parse(size[1]));
 		string line;
 		while (!Engine.quit && (line = Console.ReadLine()) != null)
 		{

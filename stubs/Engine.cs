@@ -34,7 +34,7 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Objects { get { return objects; } }
 
-		public static void Print(string line)
+		internal static void Print(string line)
 		{
 			log.Add(line);
 			Console.WriteLine(line);

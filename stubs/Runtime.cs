@@ -27,8 +27,6 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 
 		public static float deltaTime { get { return 0.02f * timeScale; } }
-
-		public static float time { get { return (float)Engine.time; } }
 	}
 
 	public enum TouchPhase
