@@ -263,6 +263,7 @@ public virtual void onMenu  (){
 
 public virtual void onRestart  (){
 
+Time.timeScale =1;
 Application.LoadLevel(Application.loadedLevelName);
 }
 
@@ -297,7 +298,7 @@ public virtual void onFF  (){
 
 public virtual void onPause  (){
 	
-// Shows the big menu only and does not toggle pause.
+csiUI.TogglePause();
 bigmenuon();
 
 }

@@ -13,17 +13,17 @@ public class LevelTests : GameTest
 		Play("click menuHide", "wait 0.5");
 		Assert.Equal(0f, Position("menuholder").x, 4);
 		Play("click menu");
+		Assert.Equal(0f, Time.timeScale);
 		Assert.Equal(0f, Position("bigmenuholder").x);
 		Assert.True(Active("blur"));
 		Play("click return");
-		Assert.Equal(0f, Time.timeScale);
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(-3f, Position("bigmenuholder").x);
 		Assert.False(Active("blur"));
-		Play("click return");
-		Assert.Equal(1f, Time.timeScale);
-		Play("click return", "click restart");
+		Play("click menu", "click restart");
 		Assert.Equal(2, Engine.log.Count(line => line == "level japonia"));
-		Play("click mmenu");
+		Assert.Equal(1f, Time.timeScale);
+		Play("click menu", "click mmenu");
 		Assert.Equal("zerowanie", Level);
 		Assert.Equal(1f, Time.timeScale);
 	}
