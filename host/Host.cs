@@ -18,6 +18,7 @@ public static class Host
 		{
 			Run(line);
 		}
+		PlayerPrefs.Save();
 	}
 
 	/// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -123,6 +124,11 @@ public class MenuTests : GameTest
 		Assert.Equal("red2", Texture("quality"));
 		Play("click back");
 		Assert.False(Active("settingsPanel") || Active("back") || Active("quality"));
+		Engine.Reset();
+		Console.SetIn(new StringReader("click settings\nclick quality\nwait 1.1\n"));
+		Host.Main(new[] { "menu" });
+		Restart("menu");
+		Assert.Equal(2, QualitySettings.GetQualityLevel());
 	}
 
 	[Theory]
