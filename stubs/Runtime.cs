@@ -67,7 +67,7 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Kept in memory; Save (and Quit) writes a plain key=value file in the working folder, Load reads it back.</summary>
+	/// <summary>Kept in memory; Save writes a plain key=value file in the working folder, Load reads it back.</summary>
 	public static class PlayerPrefs
 	{
 		public const string FileName = "PlayerPrefs.txt";
@@ -172,11 +172,10 @@ namespace UnityEngine
 			Debug.Log("OpenURL " + url);
 		}
 
-		/// <summary>Ends the host's run, not the process.</summary>
+		/// <summary>Ends the host's run, not the process; the host then writes PlayerPrefs.</summary>
 		public static void Quit()
 		{
 			Debug.Log("Quit");
-			PlayerPrefs.Save();
 			Engine.quit = true;
 		}
 	}
