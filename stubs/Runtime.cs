@@ -76,18 +76,18 @@ namespace UnityEngine
 		public static int GetInt(string key)
 		{
 			int value;
-			return Has(key) && int.TryParse(values[key], NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
+			return HasKey(key) && int.TryParse(values[key], NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
 		}
 
 		public static float GetFloat(string key)
 		{
 			float value;
-			return Has(key) && float.TryParse(values[key], NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0f;
+			return HasKey(key) && float.TryParse(values[key], NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0f;
 		}
 
 		public static string GetString(string key)
 		{
-			return Has(key) ? values[key] : "";
+			return HasKey(key) ? values[key] : "";
 		}
 
 		public static void SetInt(string key, int value)
@@ -106,11 +106,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key)
-		{
-			return Has(key);
-		}
-
-		static bool Has(string key)
 		{
 			return values.ContainsKey(key);
 		}
