@@ -93,8 +93,7 @@ public static class Scenes
 		GameObject loading = Gui("loading", 0.5f, 0.5f, 1f, 1f);
 		string[] names = { "PLAY", "SOUND", "CREDITS", "ABOUT", "EXIT", "SHOP", "HELP", "SETTINGS" };
 		rolower[] buttons = names.Select((name, i) => MenuButton(name, 0.85f - i * 0.1f, loading)).ToArray();
-		buttons[0].childButtons = buttons.Select(b => b.gameObject).ToArray();
-		buttons[4].childButtons = buttons.Where(b => b.name != "SOUND").Select(b => b.gameObject).ToArray();
+		buttons[0].childButtons = buttons[4].childButtons = buttons.Select(b => b.gameObject).ToArray();
 
 		GameObject rate = Gui("rate", 0.86f, 0.09f);
 		RateAppButton rateApp = Add<RateAppButton>(rate);

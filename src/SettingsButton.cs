@@ -80,6 +80,7 @@ public class SettingsButton : MonoBehaviour
 				{
 					guiTexture.texture = onOverTexture;
 					StartCoroutine_Auto(buttons());
+					delay = recoveryTime;
 				}
 			}
 			else

@@ -79,6 +79,13 @@ public class credits : MonoBehaviour
 	{
 		blokada = false;
 		objectI = 0;
+		// Parks every entry at startPosX again, as Start does, so a second roll starts like the first.
+		for (int i = 0; i < napisy.Length; i++)
+		{
+			Vector3 parked = napisy[i].transform.localPosition;
+			parked.x = startPosX;
+			napisy[i].transform.localPosition = parked;
+		}
 		float x = 0f;
 		Vector3 localPosition = containter.transform.localPosition;
 		localPosition.x = x;

@@ -304,8 +304,8 @@ public class rolower : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Slides out every child button. Each child's AComplete then decides whether a scene loads or
-	/// the app quits.
+	/// Slides out every child button and hands each one this button's goExit. Each child's AComplete
+	/// then decides whether a scene loads or the app quits.
 	/// </summary>
 	public virtual void fadeoffGUI()
 	{
@@ -313,6 +313,7 @@ public class rolower : MonoBehaviour
 		{
 			for (int i = 0; i < childButtons.Length; i++)
 			{
+				((rolower)childButtons[i].GetComponent(typeof(rolower))).goExit = goExit;
 				((rolower)childButtons[i].GetComponent(typeof(rolower))).tweenOut();
 			}
 		}
@@ -383,7 +384,7 @@ public class rolower : MonoBehaviour
 	public virtual void onMenu()
 	{
 		Debug.Log("klikniecie PLAY");
-		loadingGO.SetActive(false);
+		loadingGO.SetActive(true);
 		Application.LoadLevel("zerowanie");
 	}
 
@@ -406,15 +407,15 @@ public class rolower : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs on each child when its slide-out ends. The SOUND child shows loading and loads "mapa".
-	/// The EXIT child quits only if goExit was set on that same instance.
+	/// Runs on each child when its slide-out ends. Without goExit the SOUND child shows loading and
+	/// loads "mapa"; with it the EXIT child quits.
 	/// </summary>
 	public virtual void AComplete()
 	{
 		bool flag = true;
 		if (nameInfo != "PLAY")
 		{
-			if (nameInfo == "SOUND")
+			if (nameInfo == "SOUND" && goExit != flag)
 			{
 				loadingGO.SetActive(true);
 				Application.LoadLevel("mapa");

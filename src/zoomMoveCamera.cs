@@ -13,10 +13,14 @@ public class zoomMoveCamera : MonoBehaviour
 	public void Start()
 	{
 		// The cameras array needs at least three slots. These entries replace whatever was
-		// assigned.
+		// assigned; the overlay one only if that camera is already in the scene.
 		cameras[0] = GameObject.Find("GuiCamera").camera;
 		cameras[1] = GameObject.Find("Main Camera").camera;
-		cameras[2] = GameObject.Find("OverlayCamera").camera;
+		GameObject overlay = GameObject.Find("OverlayCamera");
+		if (overlay != null)
+		{
+			cameras[2] = overlay.camera;
+		}
 	}
 
 	public void Update()
@@ -25,7 +29,11 @@ public class zoomMoveCamera : MonoBehaviour
 		// that.
 		if (cameras[2] == null)
 		{
-			cameras[2] = GameObject.Find("OverlayCamera").camera;
+			GameObject overlay = GameObject.Find("OverlayCamera");
+			if (overlay != null)
+			{
+				cameras[2] = overlay.camera;
+			}
 		}
 		else
 		{
