@@ -313,8 +313,9 @@ public class rolower : MonoBehaviour
 		{
 			for (int i = 0; i < childButtons.Length; i++)
 			{
-				((rolower)childButtons[i].GetComponent(typeof(rolower))).goExit = goExit;
-				((rolower)childButtons[i].GetComponent(typeof(rolower))).tweenOut();
+				rolower child = (rolower)childButtons[i].GetComponent(typeof(rolower));
+				child.goExit = goExit;
+				child.tweenOut();
 			}
 		}
 	}
