@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -44,8 +43,8 @@ public class CreditsButton : MonoBehaviour
 				lang = "en";
 			}
 		}
-		onExitTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("jezykowe/", lang), "/"), onExitTexture.name)) as Texture;
-		onOverTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("jezykowe/", lang), "/"), onOverTexture.name)) as Texture;
+		onExitTexture = Resources.Load("jezykowe/" + lang + "/" + onExitTexture.name) as Texture;
+		onOverTexture = Resources.Load("jezykowe/" + lang + "/" + onOverTexture.name) as Texture;
 		creditsContainer = GameObject.Find("creditsContainer");
 		csiCredits = (credits)creditsContainer.GetComponent("credits");
 	}

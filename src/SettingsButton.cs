@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -59,8 +58,8 @@ public class SettingsButton : MonoBehaviour
 			}
 		}
 		// Same per-language path as the menu buttons: Resources/jezykowe/<lang>/<texture name>.
-		onExitTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("jezykowe/", lang), "/"), onExitTexture.name)) as Texture;
-		onOverTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("jezykowe/", lang), "/"), onOverTexture.name)) as Texture;
+		onExitTexture = Resources.Load("jezykowe/" + lang + "/" + onExitTexture.name) as Texture;
+		onOverTexture = Resources.Load("jezykowe/" + lang + "/" + onOverTexture.name) as Texture;
 		settingsQ = GameObject.Find("settingsQ");
 		csiSettingsS = (settings)settingsQ.GetComponent("settings");
 	}

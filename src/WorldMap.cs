@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Zooms the map into one continent and back. Each continent handler copies its own inspector stop

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Pulses the GUITexture alpha between two levels forever once started, alternating direction on

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -27,12 +26,12 @@ public class pusta : MonoBehaviour
 		// The first tick runs one second after Start, so with duration 3 "mapa" loads about three
 		// seconds in.
 		Invoke("CountdownTick", (float)1);
-		print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("timeRemaining ", timeRemaining), " duration "), duration));
+		print("timeRemaining " + timeRemaining + " duration " + duration);
 	}
 
 	public void CountdownTick()
 	{
-		print(RuntimeServices.op_Addition("timeRemaining ", timeRemaining));
+		print("timeRemaining " + timeRemaining);
 		timeRemaining--;
 		// Reschedules itself each second until the count reaches zero.
 		if (timeRemaining > 0)

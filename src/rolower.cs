@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -85,8 +84,8 @@ public class rolower : MonoBehaviour
 		// The inspector textures only supply names. The real texture loads from
 		// Resources/jezykowe/<lang>/<name>, so every language folder needs an asset with each of
 		// these names.
-		onExitTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("jezykowe/", lang), "/"), onExitTexture.name)) as Texture;
-		onOverTexture = Resources.Load(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("jezykowe/", lang), "/"), onOverTexture.name)) as Texture;
+		onExitTexture = Resources.Load("jezykowe/" + lang + "/" + onExitTexture.name) as Texture;
+		onOverTexture = Resources.Load("jezykowe/" + lang + "/" + onOverTexture.name) as Texture;
 		sourceGO = GameObject.Find("SND_gui02");
 		buttonSND = (AudioSource)sourceGO.GetComponent(typeof(AudioSource));
 		guiTexture.texture = onExitTexture;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -28,7 +27,7 @@ public class zerowanie : MonoBehaviour
 
 	public void CountdownTick()
 	{
-		print(RuntimeServices.op_Addition("timeRemaining ", timeRemaining));
+		print("timeRemaining " + timeRemaining);
 		timeRemaining--;
 		if (timeRemaining > 0)
 		{
