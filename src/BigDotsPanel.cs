@@ -79,13 +79,13 @@ public class BigDotsPanel : MonoBehaviour
 	/// </summary>
 	public virtual void tweenIn()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosX, "to", this.animStopPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "on.ompleteTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosX, "to", this.animStopPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject }));
         iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosY, "to", this.animStopPosY, "onUpdate", "animY", "onUpdateTarget", this.gameObject }));
 	}
 
 	public virtual void tweenOut()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "on.ompleteTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject }));
         iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosY, "to", this.animStartPosY, "onUpdate", "animY", "onUpdateTarget", this.gameObject }));
 	}
 

@@ -199,13 +199,13 @@ public class CityButton : MonoBehaviour {
 		// The X and Y tweens run together over the same time, scaling from 0.06 by 0.09 up to 0.08
 		// by 0.12. Only the X tween names an onComplete, so AComplete fires once per cycle.
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStartPosX,"to", animStopPosX,
-		 "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "on.ompleteTarget", gameObject));
+		 "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "onCompleteTarget", gameObject));
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStartPosY,"to", animStopPosY,
 		 "onUpdate", "animY", "onUpdateTarget", gameObject));
 	}
 	public void tweenOut(){
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTimeO, "from", animStopPosX,"to", animStartPosX,
-		 "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "on.ompleteTarget", gameObject));
+		 "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "onCompleteTarget", gameObject));
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTimeO, "from", animStopPosY,"to", animStartPosY,
 		 "onUpdate", "animY", "onUpdateTarget", gameObject));
 	}

@@ -187,7 +187,7 @@ public class CityTabs : MonoBehaviour {
 	/// moved.
 	/// </summary>
 	public virtual void  tweenOut (){
-		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime3, "from", animStartPosX1, "to", animStopPosX0, "onUpdate", "animX0", "onUpdateTarget", gameObject,"onComplete","AComplete","on.ompleteTarget",gameObject));
+		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime3, "from", animStartPosX1, "to", animStopPosX0, "onUpdate", "animX0", "onUpdateTarget", gameObject,"onComplete","AComplete","onCompleteTarget",gameObject));
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime2, "from", animStartPosX0, "to", animStopPosX1, "onUpdate", "animX1", "onUpdateTarget", gameObject));
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime1, "from", animStartPosX0, "to", animStopPosX2, "onUpdate", "animX2", "onUpdateTarget", gameObject));
 		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime0, "from", animStartPosX0, "to", animStopPosX3, "onUpdate", "animX3", "onUpdateTarget", gameObject));

@@ -152,7 +152,7 @@ public class backMapa : MonoBehaviour
 	/// </summary>
 	public virtual void tweenOut()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "ApplyPositionX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "on.ompleteTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "ApplyPositionX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject }));
 	}
 
 	public virtual void AComplete()

@@ -113,12 +113,12 @@ public class credits : MonoBehaviour
 
 	public virtual void tweenToLeft()
 	{
-		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", xAnimTime, "from", startPosX, "to", stopPosX, "onUpdate", "animLeft", "onUpdateTarget", gameObject, "onComplete", "AComplete", "on.ompleteTarget", gameObject));
+		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", xAnimTime, "from", startPosX, "to", stopPosX, "onUpdate", "animLeft", "onUpdateTarget", gameObject, "onComplete", "AComplete", "onCompleteTarget", gameObject));
 	}
 
 	public virtual void tweenUp()
 	{
-		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", yAnimTime, "from", startPosY, "to", stopPosY, "onUpdate", "animUp", "onUpdateTarget", gameObject, "onComplete", "BComplete", "on.ompleteTarget", gameObject));
+		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", yAnimTime, "from", startPosY, "to", stopPosY, "onUpdate", "animUp", "onUpdateTarget", gameObject, "onComplete", "BComplete", "onCompleteTarget", gameObject));
 	}
 
 	/// <summary>

@@ -36,12 +36,12 @@ public class kontynenty : MonoBehaviour
 
     public virtual void tweenIn()
     {
-        if (animated) iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStart, "to", animStop, "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "on.ompleteTarget", gameObject));
+        if (animated) iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStart, "to", animStop, "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "onCompleteTarget", gameObject));
     }
 
     public virtual void tweenOut()
     {
-        if (animated) iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStop, "to", animStart, "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "on.ompleteTarget", gameObject));
+        if (animated) iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStop, "to", animStart, "onUpdate", "animX", "onUpdateTarget", gameObject, "onComplete", "AComplete", "onCompleteTarget", gameObject));
     }
 
     public virtual void animX(float newValue)

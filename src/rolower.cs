@@ -403,7 +403,7 @@ public class rolower : MonoBehaviour
 
 	public virtual void tweenOut()
 	{
-		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStopPosX, "to", animStartPosX, "onUpdate", "anim", "onUpdateTarget", gameObject, "onComplete", "AComplete", "on.ompleteTarget", gameObject));
+		iTween.ValueTo(gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", animTime, "from", animStopPosX, "to", animStartPosX, "onUpdate", "anim", "onUpdateTarget", gameObject, "onComplete", "AComplete", "onCompleteTarget", gameObject));
 	}
 
 	/// <summary>

@@ -329,7 +329,7 @@ public virtual void tweenOut  (){
    "onUpdate","anim",
    "onUpdateTarget",gameObject,
    "onComplete","AComplete",
-   "on.ompleteTarget",gameObject));
+   "onCompleteTarget",gameObject));
 }
 
 public virtual void AComplete  (){

@@ -8,7 +8,7 @@ public class iTween : MonoBehaviour
 {
 	float from, to, time, elapsed;
 	string onUpdate, onComplete;
-	GameObject onUpdateTarget;
+	GameObject onUpdateTarget, onCompleteTarget;
 
 	public static Hashtable Hash(params object[] args)
 	{
@@ -22,7 +22,7 @@ public class iTween : MonoBehaviour
 
 	/// <summary>
 	/// Each frame sends the eased value to onUpdate on onUpdateTarget; at the end, onComplete goes to
-	/// the tweened object. Unknown keys are ignored.
+	/// onCompleteTarget. Both targets default to the tweened object. Unknown keys are ignored.
 	/// </summary>
 	public static void ValueTo(GameObject target, Hashtable args)
 	{
@@ -33,6 +33,7 @@ public class iTween : MonoBehaviour
 		tween.onUpdate = args["onUpdate"] as string;
 		tween.onUpdateTarget = args["onUpdateTarget"] as GameObject ?? target;
 		tween.onComplete = args["onComplete"] as string;
+		tween.onCompleteTarget = args["onCompleteTarget"] as GameObject ?? target;
 	}
 
 	void Update()
@@ -49,7 +50,7 @@ public class iTween : MonoBehaviour
 			Destroy(this);
 			if (onComplete != null)
 			{
-				gameObject.SendMessage(onComplete);
+				onCompleteTarget.SendMessage(onComplete);
 			}
 		}
 	}
