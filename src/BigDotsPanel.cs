@@ -79,14 +79,14 @@ public class BigDotsPanel : MonoBehaviour
 	/// </summary>
 	public virtual void tweenIn()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosX, "to", this.animStopPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject }));
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosY, "to", this.animStopPosY, "onUpdate", "animY", "onUpdateTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosX, "to", this.animStopPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject));
+        iTween.ValueTo(this.gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosY, "to", this.animStopPosY, "onUpdate", "animY", "onUpdateTarget", this.gameObject));
 	}
 
 	public virtual void tweenOut()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject }));
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosY, "to", this.animStartPosY, "onUpdate", "animY", "onUpdateTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "animX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject));
+        iTween.ValueTo(this.gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", this.animTimeO, "from", this.animStopPosY, "to", this.animStartPosY, "onUpdate", "animY", "onUpdateTarget", this.gameObject));
 	}
 
 	/// <summary>
@@ -94,17 +94,15 @@ public class BigDotsPanel : MonoBehaviour
 	/// </summary>
 	public virtual void animX(float newValue)
 	{
-        float newValue2 = newValue;
 		Vector3 tempVar = this.gameObject.transform.localScale;
-		tempVar.x = newValue2;
+		tempVar.x = newValue;
 		this.gameObject.transform.localScale = tempVar;
 	}
 
 	public virtual void animY(float newValue)
 	{
-        float newValue2 = newValue;
 		Vector3 tempVar = this.gameObject.transform.localScale;
-		tempVar.y = newValue2;
+		tempVar.y = newValue;
 		this.gameObject.transform.localScale = tempVar;
 	}
 

@@ -28,7 +28,6 @@ public class CityButton : MonoBehaviour {
 	public void Start () {
 		// Start forces Bactive false and the "open" texture before blokady() runs, so only a
 		// matching PlayerPrefs flag can set Bactive back to true.
-		bool bactivemaly = true;
 		Bactive = false;
 		guiTexture.texture = open; // <-- zamiany miejsc otwarte i zamknieta
 		// bjaponia is written as 1 on every start, so the japonia marker always unlocks once the
@@ -44,16 +43,14 @@ public class CityButton : MonoBehaviour {
 		nameInfo = this.name;
 		// Only repeats the open texture when blokady() left this marker active; a locked marker
 		// keeps the close texture that blokady() set.
-		if(Bactive==bactivemaly)guiTexture.texture=open; // <-- zamiany miejsc otwarte i zamknieta
+		if(Bactive)guiTexture.texture=open; // <-- zamiany miejsc otwarte i zamknieta
 	}
 	
 	// Update is called once per frame
 	public void Update () {
-		bool bactivemaly = true;
-		
 		// japonia takes touch input even when Bactive is false; every other marker needs Bactive
 		// true.
-		if(Bactive==bactivemaly||this.name=="japonia")
+		if(Bactive||this.name=="japonia")
 		{
 			// delay only counts down here and nothing shown sets it above zero, so touches are
 			// read every frame.
@@ -119,10 +116,9 @@ public class CityButton : MonoBehaviour {
 	}
 	
 	public void OnMouseUpAsButton(){
-	bool bactivemaly = true;
 	// Mouse clicks need Bactive true, unlike the touch path, which also lets japonia through while
 	// inactive.
-	if(Bactive==bactivemaly)buttons();
+	if(Bactive)buttons();
 	}
 	
 	/// <summary>

@@ -78,8 +78,7 @@ public class CityTabs : MonoBehaviour {
 	/// runs last, so the total exists before any tab is shown.
 	/// </summary>
 	public virtual void  Start (){
-		var PLprefs=true;
-		if( PlayerPrefs.HasKey("jezyk")==PLprefs){
+		if( PlayerPrefs.HasKey("jezyk")){
 			lang=PlayerPrefs.GetString("jezyk");
 		}
 		if(lang=="pl"){

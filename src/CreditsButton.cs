@@ -30,15 +30,13 @@ public class CreditsButton : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (PlayerPrefs.HasKey("jezyk") == flag)
+		if (PlayerPrefs.HasKey("jezyk"))
 		{
 			lang = PlayerPrefs.GetString("jezyk");
 		}
-		string text = lang;
-		if (text == "pl" || text == "de" || text == "fr" || text == "hiszp" || text == "jap" || text == "korea" || text == "uk" || text == "usa" || text == "wlochy")
+		if (lang == "pl" || lang == "de" || lang == "fr" || lang == "hiszp" || lang == "jap" || lang == "korea" || lang == "uk" || lang == "usa" || lang == "wlochy")
 		{
-			if (text == "uk" || text == "usa")
+			if (lang == "uk" || lang == "usa")
 			{
 				lang = "en";
 			}
@@ -55,9 +53,8 @@ public class CreditsButton : MonoBehaviour
 		// next frame.
 		if (transform.position.y != 0.08999634f)
 		{
-			float y = 0.08999634f;
 			Vector3 position = transform.position;
-			position.y = y;
+			position.y = 0.08999634f;
 			transform.position = position;
 		}
 		if (delay > 0)

@@ -12,7 +12,7 @@ public class ExplosionTestCage : MonoBehaviour
 	/// </summary>
 	public void OnTriggerEnter(Collider other) {
 		if (other.collider.tag == "Player") {
-			GameObject ex = (GameObject) Instantiate(explPrefab, transform.position, transform.rotation);
+			Instantiate(explPrefab, transform.position, transform.rotation);
 		}
 	}
 	

@@ -30,8 +30,7 @@ public class LanguageButton : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (PlayerPrefs.HasKey("jezyk") == flag)
+		if (PlayerPrefs.HasKey("jezyk"))
 		{
 			lang = PlayerPrefs.GetString("jezyk");
 		}

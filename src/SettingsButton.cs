@@ -40,19 +40,17 @@ public class SettingsButton : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
 		if (change != null)
 		{
 			change.SetActive(false);
 		}
-		if (PlayerPrefs.HasKey("jezyk") == flag)
+		if (PlayerPrefs.HasKey("jezyk"))
 		{
 			lang = PlayerPrefs.GetString("jezyk");
 		}
-		string text = lang;
-		if (text == "pl" || text == "de" || text == "fr" || text == "hiszp" || text == "jap" || text == "korea" || text == "uk" || text == "usa" || text == "wlochy")
+		if (lang == "pl" || lang == "de" || lang == "fr" || lang == "hiszp" || lang == "jap" || lang == "korea" || lang == "uk" || lang == "usa" || lang == "wlochy")
 		{
-			if (text == "uk" || text == "usa")
+			if (lang == "uk" || lang == "usa")
 			{
 				lang = "en";
 			}

@@ -21,8 +21,7 @@ public class backMapa : MonoBehaviour
 
     public virtual void Start()
     {
-        bool flag = true;
-        if (PlayerPrefs.HasKey("jezyk") == flag)
+        if (PlayerPrefs.HasKey("jezyk"))
         {
             this.lang = PlayerPrefs.GetString("jezyk");
         }
@@ -144,7 +143,7 @@ public class backMapa : MonoBehaviour
 
 	public virtual void tweenIn()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosX, "to", this.animStopPosX, "onUpdate", "ApplyPositionX", "onUpdateTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStartPosX, "to", this.animStopPosX, "onUpdate", "ApplyPositionX", "onUpdateTarget", this.gameObject));
 	}
 
 	/// <summary>
@@ -152,7 +151,7 @@ public class backMapa : MonoBehaviour
 	/// </summary>
 	public virtual void tweenOut()
 	{
-        iTween.ValueTo(this.gameObject, iTween.Hash(new object[] { "easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "ApplyPositionX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject }));
+        iTween.ValueTo(this.gameObject, iTween.Hash("easeType", "easeInOutCubic", "time", this.animTime, "from", this.animStopPosX, "to", this.animStartPosX, "onUpdate", "ApplyPositionX", "onUpdateTarget", this.gameObject, "onComplete", "AComplete", "onCompleteTarget", this.gameObject));
 	}
 
 	public virtual void AComplete()
@@ -164,9 +163,8 @@ public class backMapa : MonoBehaviour
 	/// </summary>
 	public virtual void ApplyPositionX(float newValue)
 	{
-        float newValue2 = newValue;
 		Vector3 tempVar = this.gameObject.transform.position;
-		tempVar.x = newValue2;
+		tempVar.x = newValue;
 		this.gameObject.transform.position = tempVar;
 	}
 }

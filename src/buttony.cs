@@ -32,8 +32,7 @@ public class buttony : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
-        if (this.Bactive == flag)
+        if (this.Bactive)
         {
             if (this.delay > 0)
             {
@@ -80,20 +79,19 @@ public class buttony : MonoBehaviour
 
 	public virtual void buttons()
 	{
-        bool flag = true;
         // Every region except "azja" also requires Bactive, so a locked button does nothing even
         // through a mouse click.
-        if ((this.name == "poludniowa") && (this.Bactive == flag))
+        if ((this.name == "poludniowa") && (this.Bactive))
         {
             this.csiMapa.onPoludniowa();
             this.csiMapa.mapaHide();
         }
-        else if ((this.name == "polnocna") && (this.Bactive == flag))
+        else if ((this.name == "polnocna") && (this.Bactive))
         {
             this.csiMapa.onPolnocna();
             this.csiMapa.mapaHide();
         }
-        else if ((this.name == "europa") && (this.Bactive == flag))
+        else if ((this.name == "europa") && (this.Bactive))
         {
             this.csiMapa.onEuropa();
             this.csiMapa.mapaHide();
@@ -103,7 +101,7 @@ public class buttony : MonoBehaviour
             this.csiMapa.onAzja();
             this.csiMapa.mapaHide();
         }
-        else if ((this.name == "afryka") && (this.Bactive == flag))
+        else if ((this.name == "afryka") && (this.Bactive))
         {
             this.csiMapa.onAfryka();
             this.csiMapa.mapaHide();

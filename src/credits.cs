@@ -59,9 +59,8 @@ public class credits : MonoBehaviour
 		// Parks every entry at startPosX so each one waits there until its own x tween moves it.
 		for (int i = 0; i < napisy.Length; i++)
 		{
-			float x = startPosX;
 			Vector3 localPosition = napisy[i].transform.localPosition;
-			localPosition.x = x;
+			localPosition.x = startPosX;
 			napisy[i].transform.localPosition = localPosition;
 		}
 		// Starts hidden. deactivate is a coroutine because it waits half a second before moving
@@ -85,29 +84,25 @@ public class credits : MonoBehaviour
 			parked.x = startPosX;
 			napisy[i].transform.localPosition = parked;
 		}
-		float x = 0f;
 		Vector3 localPosition = containter.transform.localPosition;
-		localPosition.x = x;
+		localPosition.x = 0f;
 		containter.transform.localPosition = localPosition;
 		tweenToLeft();
 		tweenUp();
-		float x2 = 20f;
 		Vector3 localPosition2 = rateBtn.transform.localPosition;
-		localPosition2.x = x2;
+		localPosition2.x = 20f;
 		rateBtn.transform.localPosition = localPosition2;
 	}
 
 	public virtual IEnumerator deactivate()
 	{
 		blokada = true;
-		float x0 = 3f;
 		Vector3 localPosition = containter.transform.localPosition;
-		localPosition.x = x0;
+		localPosition.x = 3f;
 		containter.transform.localPosition = localPosition;
 		yield return new WaitForSeconds(0.5f);
-		float x = 0.86f;
 		Vector3 localPosition2 = rateBtn.transform.localPosition;
-		localPosition2.x = x;
+		localPosition2.x = 0.86f;
 		rateBtn.transform.localPosition = localPosition2;
 	}
 
@@ -146,17 +141,15 @@ public class credits : MonoBehaviour
 		{
 			return;
 		}
-		float x = newValue;
 		Vector3 localPosition = napisy[objectI].transform.localPosition;
-		localPosition.x = x;
+		localPosition.x = newValue;
 		napisy[objectI].transform.localPosition = localPosition;
 	}
 
 	public virtual void animUp(float newValue)
 	{
-		float y = newValue;
 		Vector3 localPosition = gameObject.transform.localPosition;
-		localPosition.y = y;
+		localPosition.y = newValue;
 		gameObject.transform.localPosition = localPosition;
 	}
 }

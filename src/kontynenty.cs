@@ -46,12 +46,10 @@ public class kontynenty : MonoBehaviour
 
     public virtual void animX(float newValue)
     {
-        float alpha = newValue;
-        Color c = GetComponent<GUITexture>().color;
-        Color objectColor = c;
+        Color objectColor = GetComponent<GUITexture>().color;
         // Only alpha is replaced; the texture's RGB is kept.
-        objectColor.a = c.a = alpha;
-        Color _objectColor = GetComponent<GUITexture>().color = objectColor;
+        objectColor.a = newValue;
+        GetComponent<GUITexture>().color = objectColor;
     }
 
     public virtual void AComplete()

@@ -55,8 +55,8 @@ public class proporcje : MonoBehaviour
 
 		// Example: 1920x1080 gives ay about 1.778 and proporcjea about 0.5625, so the bands below
 		// match in landscape or portrait.
-		ay = (float)(width / height);
-		proporcjea = (float)(height / width);
+		ay = width / height;
+		proporcjea = height / width;
 
 		Debug.Log("proporcje " + ay + " height " + height + " width " + width);
 		RatioText.guiText.text = "proporcje " + ay + " height " + height + " width " + width;

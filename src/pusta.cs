@@ -25,7 +25,7 @@ public class pusta : MonoBehaviour
 		timeRemaining = duration;
 		// The first tick runs one second after Start, so with duration 3 "mapa" loads about three
 		// seconds in.
-		Invoke("CountdownTick", (float)1);
+		Invoke("CountdownTick", 1f);
 		print("timeRemaining " + timeRemaining + " duration " + duration);
 	}
 
@@ -36,7 +36,7 @@ public class pusta : MonoBehaviour
 		// Reschedules itself each second until the count reaches zero.
 		if (timeRemaining > 0)
 		{
-			Invoke("CountdownTick", (float)1);
+			Invoke("CountdownTick", 1f);
 		}
 		else
 		{

@@ -60,22 +60,20 @@ public class rolower : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
 		if (nameInfo == "CREDITS")
 		{
 			creditsContainer = GameObject.Find("creditsContainer");
 			csiCredits = (credits)creditsContainer.GetComponent("credits");
 		}
-		if (PlayerPrefs.HasKey("jezyk") == flag)
+		if (PlayerPrefs.HasKey("jezyk"))
 		{
 			lang = PlayerPrefs.GetString("jezyk");
 		}
-		string text = lang;
 		// Only "uk" and "usa" are remapped, both to the shared "en" folder. Any other stored value
 		// is used unchanged as a folder name.
-		if (text == "pl" || text == "de" || text == "fr" || text == "hiszp" || text == "jap" || text == "korea" || text == "uk" || text == "usa" || text == "wlochy")
+		if (lang == "pl" || lang == "de" || lang == "fr" || lang == "hiszp" || lang == "jap" || lang == "korea" || lang == "uk" || lang == "usa" || lang == "wlochy")
 		{
-			if (text == "uk" || text == "usa")
+			if (lang == "uk" || lang == "usa")
 			{
 				lang = "en";
 			}
@@ -291,9 +289,9 @@ public class rolower : MonoBehaviour
 		}
 		// The click sound starts only if it is not already playing, so rapid presses don't restart
 		// it.
-		if (!buttonSND.audio.isPlaying)
+		if (!buttonSND.isPlaying)
 		{
-			buttonSND.audio.Play();
+			buttonSND.Play();
 		}
 	}
 
@@ -412,15 +410,14 @@ public class rolower : MonoBehaviour
 	/// </summary>
 	public virtual void AComplete()
 	{
-		bool flag = true;
 		if (nameInfo != "PLAY")
 		{
-			if (nameInfo == "SOUND" && goExit != flag)
+			if (nameInfo == "SOUND" && !goExit)
 			{
 				loadingGO.SetActive(true);
 				Application.LoadLevel("mapa");
 			}
-			else if (nameInfo == "EXIT" && goExit == flag)
+			else if (nameInfo == "EXIT" && goExit)
 			{
 				Application.Quit();
 			}
@@ -432,9 +429,8 @@ public class rolower : MonoBehaviour
 	/// </summary>
 	public virtual void anim(float newValue)
 	{
-		float x = newValue;
 		Vector3 position = gameObject.transform.position;
-		position.x = x;
+		position.x = newValue;
 		gameObject.transform.position = position;
 	}
 }

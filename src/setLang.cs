@@ -38,11 +38,9 @@ public class setLang : MonoBehaviour
 		if ((delay == 0) && (Input.touchCount == 1))
 		{
 			Touch touch = Input.touches[0];
-			TouchPhase phase = touch.phase;
-
-			if (phase == TouchPhase.Began)
+			if (touch.phase == TouchPhase.Began)
 			{
-				if (guiTexture.HitTest((Vector3)touch.position))
+				if (guiTexture.HitTest(touch.position))
 				{
 					csijezyk.jezyk(nameInfo);
 				}

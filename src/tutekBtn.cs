@@ -37,12 +37,10 @@ public class tutekBtn : MonoBehaviour
 			if (Input.touchCount == 1)
 			{
 				Touch touch = Input.touches[0];
-				TouchPhase phase = touch.phase;
-
-				if (phase == TouchPhase.Began)
+					if (touch.phase == TouchPhase.Began)
 				{
 					// A single touch beginning on this button advances one page.
-					if (guiTexture.HitTest((Vector3)touch.position))
+					if (guiTexture.HitTest(touch.position))
 					{
 						Debug.Log("click");
 						buttons();

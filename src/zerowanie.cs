@@ -31,7 +31,7 @@ public class zerowanie : MonoBehaviour
 		timeRemaining--;
 		if (timeRemaining > 0)
 		{
-			Invoke("CountdownTick", (float)1);
+			Invoke("CountdownTick", 1f);
 		}
 		else
 		{

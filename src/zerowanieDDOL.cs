@@ -26,7 +26,7 @@ public class zerowanieDDOL : MonoBehaviour
 			Debug.Log("reload");
 			// The time scale returns to normal speed before the reload, so a slowed or paused
 			// scene does not stay that way.
-			Time.timeScale = (float)1;
+			Time.timeScale = 1f;
 			loader();
 		}
 	}

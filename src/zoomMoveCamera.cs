@@ -44,8 +44,8 @@ public class zoomMoveCamera : MonoBehaviour
 	public void zoomInOut()
 	{
 		// zoom must index into zoomFactor. All three sizes are rewritten each frame.
-		cameras[0].camera.orthographicSize = zoomFactor[zoom];
-		cameras[1].camera.orthographicSize = zoomFactor[zoom];
-		cameras[2].camera.orthographicSize = zoomFactor[zoom];
+		cameras[0].orthographicSize = zoomFactor[zoom];
+		cameras[1].orthographicSize = zoomFactor[zoom];
+		cameras[2].orthographicSize = zoomFactor[zoom];
 	}
 }
