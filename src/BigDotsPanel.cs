@@ -37,13 +37,13 @@ public class BigDotsPanel : MonoBehaviour
         {
             badges[i].SetActive(false);
         }
-        for (int i_0 = 0; i_0 < locked.Length; i_0++)
+        for (int i = 0; i < locked.Length; i++)
         {
-            locked[i_0].SetActive(false);
+            locked[i].SetActive(false);
         }
-        for (int i_1 = 0; i_1 < otherGO.Length; i_1++)
+        for (int i = 0; i < otherGO.Length; i++)
         {
-            otherGO[i_1].SetActive(false);
+            otherGO[i].SetActive(false);
         }
 	}
 
@@ -53,13 +53,13 @@ public class BigDotsPanel : MonoBehaviour
         {
             badges[i].SetActive(true);
         }
-        for (int i_0 = 0; i_0 < locked.Length; i_0++)
+        for (int i = 0; i < locked.Length; i++)
         {
-            locked[i_0].SetActive(true);
+            locked[i].SetActive(true);
         }
-        for (int i_1 = 0; i_1 < otherGO.Length; i_1++)
+        for (int i = 0; i < otherGO.Length; i++)
         {
-            otherGO[i_1].SetActive(true);
+            otherGO[i].SetActive(true);
         }
 	}
 
@@ -94,16 +94,16 @@ public class BigDotsPanel : MonoBehaviour
 	/// </summary>
 	public virtual void animX(float newValue)
 	{
-		Vector3 tempVar = this.gameObject.transform.localScale;
-		tempVar.x = newValue;
-		this.gameObject.transform.localScale = tempVar;
+		Vector3 scale = this.gameObject.transform.localScale;
+		scale.x = newValue;
+		this.gameObject.transform.localScale = scale;
 	}
 
 	public virtual void animY(float newValue)
 	{
-		Vector3 tempVar = this.gameObject.transform.localScale;
-		tempVar.y = newValue;
-		this.gameObject.transform.localScale = tempVar;
+		Vector3 scale = this.gameObject.transform.localScale;
+		scale.y = newValue;
+		this.gameObject.transform.localScale = scale;
 	}
 
 	/// <summary>

@@ -206,14 +206,14 @@ public class CityButton : MonoBehaviour {
 		 "onUpdate", "animY", "onUpdateTarget", gameObject));
 	}
 	public void animX(float newValue){
-		Vector3 tmpPos = gameObject.transform.localScale;
-		tmpPos.x = newValue;
-		gameObject.transform.localScale = tmpPos;
+		Vector3 scale = gameObject.transform.localScale;
+		scale.x = newValue;
+		gameObject.transform.localScale = scale;
 	}
 	public void animY(float newValue){
-		Vector3 tmpPos = gameObject.transform.localScale;
-		tmpPos.y = newValue;
-		gameObject.transform.localScale = tmpPos;
+		Vector3 scale = gameObject.transform.localScale;
+		scale.y = newValue;
+		gameObject.transform.localScale = scale;
 	}
 	/// <summary>
 	/// Alternates tweenOut and tweenIn on each completion, so once started the pulse repeats with

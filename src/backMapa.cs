@@ -163,8 +163,8 @@ public class backMapa : MonoBehaviour
 	/// </summary>
 	public virtual void ApplyPositionX(float newValue)
 	{
-		Vector3 tempVar = this.gameObject.transform.position;
-		tempVar.x = newValue;
-		this.gameObject.transform.position = tempVar;
+		Vector3 position = this.gameObject.transform.position;
+		position.x = newValue;
+		this.gameObject.transform.position = position;
 	}
 }

@@ -37,9 +37,9 @@ public class proporcje : MonoBehaviour
 
 	private float width;
 
-	private float ay;
+	private float aspect;
 
-	private float proporcjea;
+	private float inverseAspect;
 
 	public void Start()
 	{
@@ -53,13 +53,13 @@ public class proporcje : MonoBehaviour
 		height = Screen.height;
 		width = Screen.width;
 
-		// Example: 1920x1080 gives ay about 1.778 and proporcjea about 0.5625, so the bands below
-		// match in landscape or portrait.
-		ay = width / height;
-		proporcjea = height / width;
+		// Example: 1920x1080 gives aspect about 1.778 and inverseAspect about 0.5625, so the bands
+		// below match in landscape or portrait.
+		aspect = width / height;
+		inverseAspect = height / width;
 
-		Debug.Log("proporcje " + ay + " height " + height + " width " + width);
-		RatioText.guiText.text = "proporcje " + ay + " height " + height + " width " + width;
+		Debug.Log("proporcje " + aspect + " height " + height + " width " + width);
+		RatioText.guiText.text = "proporcje " + aspect + " height " + height + " width " + width;
 		rescale();
 	}
 
@@ -70,7 +70,7 @@ public class proporcje : MonoBehaviour
 	public void rescale()
 	{
 		// First band is ratios in (1.68, 1.78]. 16:9 gives about 1.778 and falls here.
-		if ((!(ay > 1.78f) && (ay > 1.68f)) || (!(proporcjea > 1.78f) && !(proporcjea <= 1.68f)))
+		if ((!(aspect > 1.78f) && (aspect > 1.68f)) || (!(inverseAspect > 1.78f) && !(inverseAspect <= 1.68f)))
 		{
 			// Only the scale arrays are length-checked, but each offset array is also read at
 			// indices 0 to 2.
@@ -82,7 +82,7 @@ public class proporcje : MonoBehaviour
 				background.transform.position = new Vector3(offset16_9[0], offset16_9[1], offset16_9[2]);
 			}
 		}
-		else if ((!(ay > 1.68f) && (ay > 1.41f)) || (!(proporcjea > 1.68f) && !(proporcjea <= 1.41f)))
+		else if ((!(aspect > 1.68f) && (aspect > 1.41f)) || (!(inverseAspect > 1.68f) && !(inverseAspect <= 1.41f)))
 		{
 			// Reached for ratios in (1.41, 1.68]. 16:10 gives 1.6.
 			if ((plansza16_10.Length == 3) && (platforms16_10.Length == 3))
@@ -95,9 +95,9 @@ public class proporcje : MonoBehaviour
 		}
 		else
 		{
-			// In landscape proporcjea is below 1, so this test passes for every ratio outside the
+			// In landscape inverseAspect is below 1, so this test passes for every ratio outside the
 			// two bands, including 4:3 (1.333) and 2.0.
-			if (((ay <= 1.41f) || !(proporcjea > 1.41f)) && ((planszaIOS.Length == 3) && (platformsIOS.Length == 3)))
+			if (((aspect <= 1.41f) || !(inverseAspect > 1.41f)) && ((planszaIOS.Length == 3) && (platformsIOS.Length == 3)))
 			{
 				background.transform.localScale = new Vector3(planszaIOS[0], planszaIOS[1], planszaIOS[2]);
 				platforms.transform.localScale = new Vector3(platformsIOS[0], platformsIOS[1], platformsIOS[2]);

@@ -36,9 +36,9 @@ public class rolower : MonoBehaviour
 
 	public AudioSource buttonSND;
 
-	private object sndAS;
+	private bool soundStored;
 
-	private object ASD;
+	private int soundSetting;
 
 	private string lang;
 
@@ -111,8 +111,8 @@ public class rolower : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		sndAS = PlayerPrefs.HasKey("sound");
-		ASD = PlayerPrefs.GetInt("sound");
+		soundStored = PlayerPrefs.HasKey("sound");
+		soundSetting = PlayerPrefs.GetInt("sound");
 		startAnim();
 	}
 
