@@ -89,8 +89,8 @@ public class rolower : MonoBehaviour
 		guiTexture.texture = onExitTexture;
 		loadingGO.SetActive(false);
 		startAnim();
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen on while the menu is open.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen on while the menu is open.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		if (!(nameInfo == "SHOP"))
 		{
 			return;

@@ -21,6 +21,11 @@ namespace UnityEngine
 		}
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	/// <summary>Each frame is a fixed step of 0.02 s of real time, scaled by timeScale.</summary>
 	public static class Time
 	{
